@@ -7,7 +7,7 @@ public enum Type { Code39, Code39E }
 
 public class Barcode(string data, Type type = Type.Code39E)
 {
-    // Code 39 characters, then start/stop; per character, which 3 of 9 elements are wide.
+    // Code 39 characters, then start/stop; per character, its 3 wide elements of 9.
     const string Chars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ-. $/+%*";
     const string Wide = "346038238023348034234368036236058258025458045245568056256456078278"
         + "027478047247678067267467018128012148014124168016126135137157357146";
