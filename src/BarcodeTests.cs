@@ -21,11 +21,11 @@ public class BarcodeTests
     [Fact]
     public void GetImage_WithLabel()
     {
-        var s = new Barcode("0123456");
+        var barcode = new Barcode("0123456");
         // Label rendering is a separate path from the bare barcode.
-        s.ShowLabel = true;
+        barcode.ShowLabel = true;
 
-        var bmp = s.GetImage();
+        var bmp = barcode.GetImage();
 
         // Fails if throws an exception.
     }
